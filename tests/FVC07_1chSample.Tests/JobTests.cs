@@ -247,6 +247,7 @@ namespace FVC07_1chSample.Tests
                     }
                 }
             }
+            // The settings dialog and the five save dialogs, and no error message.
             Assert.Equal(6, m_seen.Count);
         }
 
