@@ -221,6 +221,15 @@ namespace FVC07_1chSample.Tests
             Assert.Equal(1, Get<ComboBox>("ComboBoxTrigger").SelectedIndex);
             Assert.False(Get<GroupBox>("GroupEncorderParam").Enabled);
             Assert.Equal(8 * 4, Field<byte[]>(Get<CFviImage>("m_image"), "Data").Length);
+
+            // Cancelling a reload closes the window, and with it the open board.
+            CFviVideoFVC07 reloaded = Get<CFviVideoFVC07>("m_video");
+            Assert.NotEqual(IntPtr.Zero, m_form.Handle);
+            Answer(null, "Cancel");
+            Click("ButtonReLoadIni");
+
+            Assert.True(m_form.IsDisposed);
+            Assert.False(reloaded.IsOpen());
         }
 
         [Fact]
