@@ -1028,7 +1028,7 @@ namespace FVC07_1chSample
                     }
 
                     // 映像オブジェクトを作成しオープンする
-                    m_video = (CFviVideoFVC07)(object)FVIL.Video.Function.CreateInstance(m_strIniFilePath);
+                    m_video = (CFviVideoFVC07)FVIL.Video.Function.CreateInstance(m_strIniFilePath);
 
                     // フラグ状態変更
                     m_flgVideoOpened = true;
@@ -1080,7 +1080,7 @@ namespace FVC07_1chSample
                     NumericUpDownExposure.Value = (Decimal)m_video.ExposureTime;
 
                     // CycleTime
-                    NumericUpDownCycleTime.Value = (Decimal)(int)m_video.TriggerCycleTime.Time;
+                    NumericUpDownCycleTime.Value = (Decimal)m_video.TriggerCycleTime.Time;
 
                     // LineSensorMode
                     if (m_video.LineSensorMode.LsEnable == 1)
