@@ -16,10 +16,10 @@ using Xunit;
 namespace FVC07_1chSample.Tests
 {
     /// <summary>
-    /// One test a job of shared/PLAN.md, then the error paths they rest on. Every test but the
-    /// first begins behind the licence check, as the program does after it.
+    /// One test for each thing the main window does, then the error paths they rest on. Every test
+    /// but the first begins behind the licence check, as the program does after it.
     /// </summary>
-    public class JobTests : IDisposable
+    public class Form_FVC071CHSAMPLETests : IDisposable
     {
         private const BindingFlags Flags = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
         private readonly string m_dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
@@ -29,7 +29,7 @@ namespace FVC07_1chSample.Tests
         private string m_input;
         private string m_button = "Cancel";
 
-        public JobTests()
+        public Form_FVC071CHSAMPLETests()
         {
             Directory.CreateDirectory(m_dir);
         }
@@ -42,7 +42,7 @@ namespace FVC07_1chSample.Tests
         }
 
         [Fact]
-        public void J1_Start_LicenceRefused_ClosesBeforeAnyBoardIsOpened()
+        public void Start_LicenceRefused_ClosesBeforeAnyBoardIsOpened()
         {
             // The user presses OK first: it stays disabled, so only Cancel closes the dialog.
             Answer(null, "OK");
@@ -55,7 +55,7 @@ namespace FVC07_1chSample.Tests
         }
 
         [Fact]
-        public void J2_OpenBoard_EveryControlShowsTheFilesSetting()
+        public void OpenBoard_EveryControlShowsTheFilesSetting()
         {
             Open("Width=32\nHeight=16\nTrigger=3\nExposureTime=2000\nCycleTimeMode=1\nCycleTime=3000\nLsEnable=1\nEncEnable=1\n"
                 + "Signal=1\nMlt=2\nStart=2\nPulse=1\nInit=1\nComp1=123\nComp2=456\nCntenb=2\nSwapab=1");
@@ -75,7 +75,7 @@ namespace FVC07_1chSample.Tests
         }
 
         [Fact]
-        public void J3_GrabOne_FillsTheImageAndShowsTheTime()
+        public void GrabOne_FillsTheImageAndShowsTheTime()
         {
             Open("");
             byte[] before = (byte[])Field<byte[]>(Get<CFviImage>("m_image"), "Data").Clone();
@@ -88,7 +88,7 @@ namespace FVC07_1chSample.Tests
         }
 
         [Fact]
-        public void J4_GrabContinue_GrabsUntilStopped()
+        public void GrabContinue_GrabsUntilStopped()
         {
             Open("");
             Button grabContinue = Get<Button>("ButtonGrabContinue");
@@ -106,7 +106,7 @@ namespace FVC07_1chSample.Tests
         }
 
         [Fact]
-        public void J5_TriggerSettings_AreWrittenKeepingTheOtherField()
+        public void TriggerSettings_AreWrittenKeepingTheOtherField()
         {
             Open("");
             CFviVideoFVC07 video = Get<CFviVideoFVC07>("m_video");
@@ -123,7 +123,7 @@ namespace FVC07_1chSample.Tests
         }
 
         [Fact]
-        public void J6_ModeSettings_AreWrittenAndEnableTheEncoderGroup()
+        public void ModeSettings_AreWrittenAndEnableTheEncoderGroup()
         {
             Open("");
             CFviVideoFVC07 video = Get<CFviVideoFVC07>("m_video");
@@ -138,7 +138,7 @@ namespace FVC07_1chSample.Tests
         }
 
         [Fact]
-        public void J7_EncoderSettings_EachKeepsTheOthers()
+        public void EncoderSettings_EachKeepsTheOthers()
         {
             Open("EncEnable=1");
 
@@ -158,7 +158,7 @@ namespace FVC07_1chSample.Tests
         }
 
         [Fact]
-        public void J8_Sio_ShowsTheReplyAndClosesThePort()
+        public void Sio_ShowsTheReplyAndClosesThePort()
         {
             Open("");
             Get<TextBox>("TextBoxSendData").Text = "ABC?";
@@ -171,7 +171,7 @@ namespace FVC07_1chSample.Tests
         }
 
         [Fact]
-        public void J9_DisplaySize_ZoomButtons()
+        public void DisplaySize_ZoomButtons()
         {
             Open("");
             FVIL.Forms.CFviImageView view = Get<FVIL.Forms.CFviImageView>("cFviImageView1");
@@ -189,7 +189,7 @@ namespace FVC07_1chSample.Tests
         }
 
         [Fact]
-        public void J10_Ascope_IsDrawnOverTheImageWhileChecked()
+        public void Ascope_IsDrawnOverTheImageWhileChecked()
         {
             Open("");
             FVIL.Forms.CFviImageView view = Get<FVIL.Forms.CFviImageView>("cFviImageView1");
@@ -205,7 +205,7 @@ namespace FVC07_1chSample.Tests
         }
 
         [Fact]
-        public void J11_ReloadIni_StopsFreeRunAndOpensTheNewFile()
+        public void ReloadIni_StopsFreeRunAndOpensTheNewFile()
         {
             Open("EncEnable=1");
             CFviVideoFVC07 old = Get<CFviVideoFVC07>("m_video");
@@ -233,7 +233,7 @@ namespace FVC07_1chSample.Tests
         }
 
         [Fact]
-        public void J12_SaveImage_WritesEachType()
+        public void SaveImage_WritesEachType()
         {
             Open("");
             Click("ButtonGrabOne");
@@ -261,7 +261,7 @@ namespace FVC07_1chSample.Tests
         }
 
         [Fact]
-        public void J13_ClosingTheWindow_ClosesTheBoard()
+        public void ClosingTheWindow_ClosesTheBoard()
         {
             Open("");
             CFviVideoFVC07 video = Get<CFviVideoFVC07>("m_video");
